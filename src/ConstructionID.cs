@@ -1,0 +1,138 @@
+namespace GameLibrary
+{
+    /// <summary>
+    /// Each Start and End member aliases the first and last member of its range, so range tests are
+    /// inclusive, e.g. Axle 30 to SteamEngine 42. Inserting a member shifts every later value that
+    /// saved data relies on.
+    /// </summary>
+    public enum ConstructionID
+    {
+        StructuralStart,
+        SoilFloor = StructuralStart,
+        RawStoneFloor,
+        LogFloor,
+        BlockFloor,
+        FancyBlockFloor,
+        PlankFloor,
+        MetalFloor,
+        SoilWall,
+        RawStoneWall,
+        LogWall,
+        BlockWall,
+        FancyBlockWall,
+        PlankWall,
+        MetalWall,
+        SoilStairs,
+        RawStoneStairs,
+        BlockStairs,
+        MetalStairs,
+        SoilRamp,
+        RawStoneRamp,
+        Well,
+        StructuralEnd = Well,
+        /// <summary>
+        /// Tree takes 21, one past StructuralEnd, so it lies outside every range.
+        /// </summary>
+        Tree,
+        
+        FurnitureStart,
+        WoodDoor = FurnitureStart,
+        StoneDoor,
+        Table,
+        Chair,
+        Bed,
+        FancyBed,
+        Statue,
+        Torch,
+        FurnitureEnd = Torch,
+
+        /// <summary>
+        /// These members follow MechanismID's order, each the same distance from its start:
+        /// SteamEngine is 42 here and 12 there.
+        /// </summary>
+        MechanismStart,
+        Axle = MechanismStart,
+        VerticalAxle,
+        GearBox,
+        Lever,
+        PressurePlate,
+        FloodGate,
+        Hatch,
+        Pump,
+        SpikeTrap,
+        BladeTrap,
+        Handcrank,
+        WindMill,
+        SteamEngine,
+        MechanismEnd = SteamEngine,
+
+        WorkshopStart,
+        Stonecutter = WorkshopStart,
+        Woodcutter,
+        Forge,
+        Gemcutter,
+        Loom,
+        Furnace,
+        Kiln,
+        Distillery,
+        Butcher,
+        Stonemason,
+        Stonecarver,
+        Carpenter,
+        Woodcarver,
+        Blacksmith,
+        Metalworker,
+        MachineShop,
+        Jeweler,
+        Tailor,
+        Leatherworker,
+        Kitchen,
+        Weaponsmith,
+        Armorer,
+        TinkerBench,
+        Engineer,
+        MarketStall,
+        WorkshopEnd = MarketStall,
+        /// <summary>
+        /// Members from here on come after WorkshopEnd (67) and fall in no range. AlarmBell is 103
+        /// and Count is 104.
+        /// </summary>
+        ChiseledBlockFloor,
+        ChiseledBlockWall,
+        Crate,
+        Barrel,
+        Bag,
+        TrainingGrounds,
+        Pillar,
+        CrudeWorkbench,
+        Bonecarver,
+        StrawBed,
+        StarEngravedBlockFloor,
+        StarEngravedBlockWall,
+        SpiralEngravedBlockFloor,
+        SpiralEngravedBlockWall,
+        MoonEngravedBlockFloor,
+        MoonEngravedBlockWall,
+        WaterEngravedBlockFloor,
+        WaterEngravedBlockWall,
+        EngravedBlockFloor,
+        EngravedBlockWall,
+        BoneFloor,
+        BoneWall,
+        ThatchFloor,
+        ThatchWall,
+        ThatchIncline,
+        PlankStairs,
+        PostAndRailFence,
+        PicketFence,
+        Dresser,
+        Cabinet,
+        Smelter,
+        Trough,
+        Prospector,
+        WallTorch,
+        SkullPike,
+        AlarmBell,
+        Count
+    }
+}
