@@ -117,12 +117,12 @@ namespace GameLibrary
         }
 
         /// <summary>
-        /// Relies on the physical attack types lying together from Cut to Impale in AttackType. A
-        /// value inserted between them would change the result.
+        /// Relies on the physical attack types lying together from PhysicalStart to PhysicalEnd in
+        /// AttackType. A value inserted between them would change the result.
         /// </summary>
         public bool IsPhysicalAttack()
         {
-            return this.AttackType >= AttackType.Cut && this.AttackType <= AttackType.Impale;
+            return this.AttackType >= AttackType.PhysicalStart && this.AttackType <= AttackType.PhysicalEnd;
         }
 
         /// <summary>

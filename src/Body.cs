@@ -2,14 +2,6 @@ using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 
 namespace GameLibrary {
-	public enum BodyType {
-
-		None,
-		Humanoid,
-		Quadruped
-
-	}
-
 	public enum BodySection {
 
 		None,

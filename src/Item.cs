@@ -250,7 +250,7 @@ namespace GameLibrary {
 				case ItemID.GreatSword:
 				case ItemID.Shield:
 				case ItemID.Bow:
-				case ItemID.CrossBow:
+				case ItemID.Crossbow:
 				case ItemID.TowerShield:
 					// Projectile
 				case ItemID.Arrow:
@@ -274,7 +274,7 @@ namespace GameLibrary {
 				case ItemID.GreatAxe:
 				case ItemID.GreatSword:
 				case ItemID.Bow:
-				case ItemID.CrossBow:
+				case ItemID.Crossbow:
 				case ItemID.TowerShield:
 				case ItemID.Any2H:
 					return true;

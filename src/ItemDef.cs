@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 
@@ -111,13 +110,13 @@ namespace GameLibrary
                     return ItemID.RawWood;
                 case MaterialType.Coal:
                     return ItemID.RawCoal;
-                case MaterialType.Metallic:
+                case MaterialType.Metal:
                     return ItemID.RawOre;
                 case MaterialType.Gem:
                     return ItemID.RawGem;
                 case MaterialType.Cloth:
                     return ItemID.RawCloth;
-                case MaterialType.Organic:
+                case MaterialType.Soil:
                     return ItemID.RawStart;
             }
 

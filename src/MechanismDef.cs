@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 
@@ -48,7 +47,7 @@ namespace GameLibrary
                     return MechanismID.SwitchStart;
                 case ConstructionID.PressurePlate:
                     return MechanismID.PressurePlate;
-                case ConstructionID.Floodgate:
+                case ConstructionID.FloodGate:
                     return MechanismID.DeviceStart;
                 case ConstructionID.Hatch:
                     return MechanismID.Hatch;
@@ -58,7 +57,7 @@ namespace GameLibrary
                     return MechanismID.TrapStart;
                 case ConstructionID.BladeTrap:
                     return MechanismID.BladeTrap;
-                case ConstructionID.HandCrank:
+                case ConstructionID.Handcrank:
                     return MechanismID.PowerSourceStart;
                 case ConstructionID.WindMill:
                     return MechanismID.WindMill;

@@ -44,14 +44,14 @@ namespace GameLibrary
             {
                 case Material.Oak: return PlantID.OakTree;
                 case Material.Apple: return PlantID.AppleTree;
-                case Material.Pine: return PlantID.BirchTree;
+                case Material.Birch: return PlantID.BirchTree;
                 case Material.Strawberry: return PlantID.Strawberry;
                 case Material.AppleWood: return PlantID.AppleTree;
-                case Material.Hay: return PlantID.Wheat;
+                case Material.Wheat: return PlantID.Wheat;
                 case Material.Cotton: return PlantID.Cotton;
                 case Material.Grape: return PlantID.Grape;
                 case Material.Orange: return PlantID.OrangeTree;
-                case Material.Lemon: return PlantID.OrangeTree;
+                case Material.OrangeWood: return PlantID.OrangeTree;
                 case Material.Mushroom: return PlantID.Mushroom;
                 default: return PlantID.Count;
             }

@@ -1,0 +1,8 @@
+namespace GameLibrary
+{
+    public enum TrapID
+    {
+        SpikeTrap,
+        BladeTrap
+    }
+}
