@@ -119,7 +119,7 @@ namespace GameLibrary.Tests
         }
 
         [Fact]
-        public void From46TheStoredSoundIsKeptAndEmptyMeansNone()
+        public void From46AnEmptyStoredSoundMeansNone()
         {
             Assert.Null(ReadOldWeapon(46, "shoots", 25f).AttackMoves[0].SFXEventName);
         }
