@@ -70,7 +70,7 @@ namespace GameLibrary {
 		/// Returns the amount of the first matching effect, or -1 when none matches.
 		/// </summary>
 		public float EffectAmount(ItemEffectType effectType) {
-			foreach (var effect in Effects) {
+			foreach (var effect in Effects ?? new ItemEffect[0]) {
 				if (effect.Effect == effectType) {
 					return effect.Amount;
 				}

@@ -129,7 +129,7 @@ namespace GameLibrary
         /// </summary>
         public float EffectAmount(ItemEffectType effectType)
         {
-            foreach (ItemEffect effect in Effects)
+            foreach (ItemEffect effect in Effects ?? new ItemEffect[0])
             {
                 if (effect.Effect == effectType)
                     return effect.Amount;

@@ -98,6 +98,8 @@ namespace GameLibrary.Tests
             Assert.True(construction.HasEffect(ItemEffectType.Food));
             Assert.False(construction.HasEffect(ItemEffectType.Sit));
             Assert.False(construction.HasEffect(ItemEffectType.Drink));
+            Assert.Equal(-1f, new ItemDef().EffectAmount(ItemEffectType.Food));
+            Assert.False(new ConstructionDef().HasEffect(ItemEffectType.Food));
         }
 
         [Fact]
