@@ -67,13 +67,13 @@ namespace GameLibrary
             switch (ammo)
             {
                 case ItemID.MusketRound:
-                    List<ItemID> quivers = new List<ItemID>();
-                    quivers.Add(ItemID.AmmoPouch);
-                    return quivers;
-                case ItemID.CrossbowBolt:
                     List<ItemID> ammoPouches = new List<ItemID>();
-                    ammoPouches.Add(ItemID.Quiver);
+                    ammoPouches.Add(ItemID.AmmoPouch);
                     return ammoPouches;
+                case ItemID.CrossbowBolt:
+                    List<ItemID> quivers = new List<ItemID>();
+                    quivers.Add(ItemID.Quiver);
+                    return quivers;
             }
 
             return null;
