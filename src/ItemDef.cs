@@ -141,7 +141,7 @@ namespace GameLibrary
 
         public bool HasEffect(ItemEffectType effectType)
         {
-            return EffectAmount(effectType) != -1 ? true : false;
+            return EffectAmount(effectType) != -1;
         }
 
         /// <summary>

@@ -114,7 +114,7 @@ namespace GameLibrary
         /// </summary>
         public Color ConvertColor(float visibility)
         {
-            return new Color((int)((float)this.Color.X * visibility), (int)((float)this.Color.Y * visibility), (int)((float)this.Color.Z * visibility), (int)this.Color.W);
+            return new Color((int)(this.Color.X * visibility), (int)(this.Color.Y * visibility), (int)(this.Color.Z * visibility), (int)this.Color.W);
         }
 
         /// <summary>

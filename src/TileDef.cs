@@ -21,7 +21,7 @@ namespace GameLibrary
         /// Every channel is set to 255 to mean "no tint". NoTintColor is built from this vector so
         /// the two stay the same.
         /// </summary>
-        public static Vector4 NoTintVector = new Vector4((int)Byte.MaxValue, (int)Byte.MaxValue, (int)Byte.MaxValue, (int)Byte.MaxValue);
+        public static Vector4 NoTintVector = new Vector4(Byte.MaxValue, Byte.MaxValue, Byte.MaxValue, Byte.MaxValue);
         public static Color NoTintColor = new Color((int)NoTintVector.X, (int)NoTintVector.Y, (int)NoTintVector.Z, (int)NoTintVector.W);
     }
 }
