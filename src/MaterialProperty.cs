@@ -101,7 +101,7 @@ namespace GameLibrary
         {
             // Six slots, one per DamageType from Slash to Poison. Each gets a default
             // DamageProperty, so damage entries left out of content still read a value.
-            this.DamageProperties = new DamageProperty[6];
+            this.DamageProperties = new DamageProperty[(int)DamageType.Count];
             for (int i = 0; i < this.DamageProperties.Length; ++i)
             {
                 this.DamageProperties[i] = new DamageProperty();
