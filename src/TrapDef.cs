@@ -6,18 +6,14 @@ namespace GameLibrary {
 		public WeaponDef WeaponDef;
 
 		public static TrapID MechanismIDToTrapID(MechanismID id) {
-			TrapID outID;
 			switch (id) {
 				// Any mechanism other than BladeTrap maps to SpikeTrap, including unknown values.
 				default:
 				case MechanismID.SpikeTrap:
-					outID = TrapID.SpikeTrap;
-					break;
+					return TrapID.SpikeTrap;
 				case MechanismID.BladeTrap:
-					outID = TrapID.BladeTrap;
-					break;
+					return TrapID.BladeTrap;
 			}
-			return outID;
 		}
 
 	}
