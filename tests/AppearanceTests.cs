@@ -6,7 +6,7 @@ using Xunit;
 
 namespace GameLibrary.Tests
 {
-    /// <summary>Job 9: weighted picks, tiles and material colours.</summary>
+    /// <summary>Weighted picks, tiles and material colours.</summary>
     public class AppearanceTests
     {
         /// <summary>A Random whose roll is fixed, so a weighted pick lands where the test says.</summary>

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace GameLibrary.Tests
 {
-    /// <summary>Job 8: combat rules and wording.</summary>
+    /// <summary>Combat rules and wording.</summary>
     public class CombatTests
     {
         [Theory]

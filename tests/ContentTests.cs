@@ -6,7 +6,7 @@ using Xunit;
 namespace GameLibrary.Tests
 {
     /// <summary>
-    /// Job 1: definitions built from the XML under tests/Content by MonoGame's content builder and
+    /// Definitions built from the XML under tests/Content by MonoGame's content builder and
     /// read back with ContentManager, as the game loads them.
     /// </summary>
     public class ContentTests

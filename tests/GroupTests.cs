@@ -6,7 +6,7 @@ using Xunit;
 
 namespace GameLibrary.Tests
 {
-    /// <summary>Jobs 3, 4 and 10: skill groups, item groups and skill lists.</summary>
+    /// <summary>Skill groups, item groups and skill lists.</summary>
     public class GroupTests
     {
         static readonly int SkillWords = (int)Math.Ceiling((int)CharacterSkillType.Count / 32f);

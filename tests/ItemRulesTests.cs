@@ -5,7 +5,7 @@ using Xunit;
 
 namespace GameLibrary.Tests
 {
-    /// <summary>Jobs 5 and 6: item classification, quality, value and effects.</summary>
+    /// <summary>Item classification, quality, value and effects.</summary>
     public class ItemRulesTests
     {
         static readonly ItemID[] AllItems = Enum.GetValues<ItemID>().Distinct().ToArray();

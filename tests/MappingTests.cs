@@ -4,7 +4,7 @@ using Xunit;
 
 namespace GameLibrary.Tests
 {
-    /// <summary>Job 7: ID mappings and names.</summary>
+    /// <summary>ID mappings and names.</summary>
     public class MappingTests
     {
         [Fact]

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace GameLibrary.Tests
 {
-    /// <summary>Job 2: weapons written into save games and read back, from older versions too.</summary>
+    /// <summary>Weapons written into save games and read back, from older versions too.</summary>
     public class SaveGameTests
     {
         [Fact]
